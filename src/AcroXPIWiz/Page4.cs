@@ -1,3 +1,5 @@
+using WizardLibrary;
+
 namespace AcroXPIWiz
 {
 	using System;
@@ -5,8 +7,6 @@ namespace AcroXPIWiz
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
-
-	using WizardLibrary;
 
 	/// <summary>
 	/// Summary description for Page4.
